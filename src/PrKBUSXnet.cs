@@ -114,6 +114,35 @@ public class KBUSXdllClass : _KBUSXdll, KBUSXdll, __KBUSXdll_Event
     public virtual extern byte GenericTx([In] short ApId, [In] byte OpC, [In] byte NA, [In, Out] ref byte[] Arg);
     [DispId(0x60020029)]
     public virtual extern byte LockTerminal([In] short ApId, [In] byte Mode);
+
+    // Events, taken on with __KBUSXdll_Event; the runtime serves them through its event provider.
+    public virtual extern event __KBUSXdll_TCPCloseEventHandler TCPClose;
+    public virtual extern event __KBUSXdll_AnsTestCtrLinkEventHandler AnsTestCtrLink;
+    public virtual extern event __KBUSXdll_AnsTestNodeLinkEventHandler AnsTestNodeLink;
+    public virtual extern event __KBUSXdll_AnsHotResetEventHandler AnsHotReset;
+    public virtual extern event __KBUSXdll_AnsGetFirmwareVersionEventHandler AnsGetFirmwareVersion;
+    public virtual extern event __KBUSXdll_AnsGetCFGEventHandler AnsGetCFG;
+    public virtual extern event __KBUSXdll_AnsEraseCodeOFLEventHandler AnsEraseCodeOFL;
+    public virtual extern event __KBUSXdll_AnsWriteCodeOFLEventHandler AnsWriteCodeOFL;
+    public virtual extern event __KBUSXdll_AnsReadCodeOFLEventHandler AnsReadCodeOFL;
+    public virtual extern event __KBUSXdll_OnDisplaySaveEventHandler OnDisplaySave;
+    public virtual extern event __KBUSXdll_OnFncKeyEventHandler OnFncKey;
+    public virtual extern event __KBUSXdll_OnDigitalInputEventHandler OnDigitalInput;
+    public virtual extern event __KBUSXdll_OnTrackEventHandler OnTrack;
+    public virtual extern event __KBUSXdll_AnsOutputPortEventHandler AnsOutputPort;
+    public virtual extern event __KBUSXdll_AnsGetPortAnswerEventHandler AnsGetPortAnswer;
+    public virtual extern event __KBUSXdll_AnsOutputFPEventHandler AnsOutputFP;
+    public virtual extern event __KBUSXdll_AnsInputFPEventHandler AnsInputFP;
+    public virtual extern event __KBUSXdll_AnsAutonomousIdentifyEventHandler AnsAutonomousIdentify;
+    public virtual extern event __KBUSXdll_AnsOpticBarrierEventHandler AnsOpticBarrier;
+    public virtual extern event __KBUSXdll_OnRxGenericEventHandler OnRxGeneric;
+    public virtual extern event __KBUSXdll_AnsFactoryCFGEventHandler AnsFactoryCFG;
+    public virtual extern event __KBUSXdll_CtrTimeOutEventHandler CtrTimeOut;
+    public virtual extern event __KBUSXdll_NodeTimeOutEventHandler NodeTimeOut;
+    public virtual extern event __KBUSXdll_AnsLockEventHandler AnsLock;
+    public virtual extern event __KBUSXdll_AnsGetAnalogEventHandler AnsGetAnalog;
+    public virtual extern event __KBUSXdll_AnsCloseRelay2EventHandler AnsCloseRelay2;
+    public virtual extern event __KBUSXdll_AnsGetStatusRelayEventHandler AnsGetStatusRelay;
 }
 
 
@@ -210,6 +239,15 @@ public interface _KBUSXdll
     byte GenericTx([In] short ApId, [In] byte OpC, [In] byte NA, [In, Out] ref byte[] Arg);
     [DispId(0x60020029)]
     byte LockTerminal([In] short ApId, [In] byte Mode);
+}
+
+/// <summary>
+/// Coclass interface: it carries the Guid of _KBUSXdll, and CoClass makes `new KBUSXdll()` create
+/// KBUSXdllClass. It adds no members; commands come from _KBUSXdll, events from __KBUSXdll_Event.
+/// </summary>
+[ComImport, Guid("16F01218-13E1-4FD7-B769-DAD358B5DBE2"), CoClass(typeof(KBUSXdllClass))]
+public interface KBUSXdll : _KBUSXdll, __KBUSXdll_Event
+{
 }
 
 }

@@ -1753,6 +1753,36 @@ namespace PrKBUSXnet
             // finalization stays registered.
             System.GC.SuppressFinalize(this);
         }
+
+        // __KBUSXdll_Event, implemented explicitly since add_X and remove_X are taken: each accessor
+        // hands on to the method of that name above.
+        event __KBUSXdll_TCPCloseEventHandler __KBUSXdll_Event.TCPClose { add { add_TCPClose(value); } remove { remove_TCPClose(value); } }
+        event __KBUSXdll_AnsTestCtrLinkEventHandler __KBUSXdll_Event.AnsTestCtrLink { add { add_AnsTestCtrLink(value); } remove { remove_AnsTestCtrLink(value); } }
+        event __KBUSXdll_AnsTestNodeLinkEventHandler __KBUSXdll_Event.AnsTestNodeLink { add { add_AnsTestNodeLink(value); } remove { remove_AnsTestNodeLink(value); } }
+        event __KBUSXdll_AnsHotResetEventHandler __KBUSXdll_Event.AnsHotReset { add { add_AnsHotReset(value); } remove { remove_AnsHotReset(value); } }
+        event __KBUSXdll_AnsGetFirmwareVersionEventHandler __KBUSXdll_Event.AnsGetFirmwareVersion { add { add_AnsGetFirmwareVersion(value); } remove { remove_AnsGetFirmwareVersion(value); } }
+        event __KBUSXdll_AnsGetCFGEventHandler __KBUSXdll_Event.AnsGetCFG { add { add_AnsGetCFG(value); } remove { remove_AnsGetCFG(value); } }
+        event __KBUSXdll_AnsEraseCodeOFLEventHandler __KBUSXdll_Event.AnsEraseCodeOFL { add { add_AnsEraseCodeOFL(value); } remove { remove_AnsEraseCodeOFL(value); } }
+        event __KBUSXdll_AnsWriteCodeOFLEventHandler __KBUSXdll_Event.AnsWriteCodeOFL { add { add_AnsWriteCodeOFL(value); } remove { remove_AnsWriteCodeOFL(value); } }
+        event __KBUSXdll_AnsReadCodeOFLEventHandler __KBUSXdll_Event.AnsReadCodeOFL { add { add_AnsReadCodeOFL(value); } remove { remove_AnsReadCodeOFL(value); } }
+        event __KBUSXdll_OnDisplaySaveEventHandler __KBUSXdll_Event.OnDisplaySave { add { add_OnDisplaySave(value); } remove { remove_OnDisplaySave(value); } }
+        event __KBUSXdll_OnFncKeyEventHandler __KBUSXdll_Event.OnFncKey { add { add_OnFncKey(value); } remove { remove_OnFncKey(value); } }
+        event __KBUSXdll_OnDigitalInputEventHandler __KBUSXdll_Event.OnDigitalInput { add { add_OnDigitalInput(value); } remove { remove_OnDigitalInput(value); } }
+        event __KBUSXdll_OnTrackEventHandler __KBUSXdll_Event.OnTrack { add { add_OnTrack(value); } remove { remove_OnTrack(value); } }
+        event __KBUSXdll_AnsOutputPortEventHandler __KBUSXdll_Event.AnsOutputPort { add { add_AnsOutputPort(value); } remove { remove_AnsOutputPort(value); } }
+        event __KBUSXdll_AnsGetPortAnswerEventHandler __KBUSXdll_Event.AnsGetPortAnswer { add { add_AnsGetPortAnswer(value); } remove { remove_AnsGetPortAnswer(value); } }
+        event __KBUSXdll_AnsOutputFPEventHandler __KBUSXdll_Event.AnsOutputFP { add { add_AnsOutputFP(value); } remove { remove_AnsOutputFP(value); } }
+        event __KBUSXdll_AnsInputFPEventHandler __KBUSXdll_Event.AnsInputFP { add { add_AnsInputFP(value); } remove { remove_AnsInputFP(value); } }
+        event __KBUSXdll_AnsAutonomousIdentifyEventHandler __KBUSXdll_Event.AnsAutonomousIdentify { add { add_AnsAutonomousIdentify(value); } remove { remove_AnsAutonomousIdentify(value); } }
+        event __KBUSXdll_AnsOpticBarrierEventHandler __KBUSXdll_Event.AnsOpticBarrier { add { add_AnsOpticBarrier(value); } remove { remove_AnsOpticBarrier(value); } }
+        event __KBUSXdll_OnRxGenericEventHandler __KBUSXdll_Event.OnRxGeneric { add { add_OnRxGeneric(value); } remove { remove_OnRxGeneric(value); } }
+        event __KBUSXdll_AnsFactoryCFGEventHandler __KBUSXdll_Event.AnsFactoryCFG { add { add_AnsFactoryCFG(value); } remove { remove_AnsFactoryCFG(value); } }
+        event __KBUSXdll_CtrTimeOutEventHandler __KBUSXdll_Event.CtrTimeOut { add { add_CtrTimeOut(value); } remove { remove_CtrTimeOut(value); } }
+        event __KBUSXdll_NodeTimeOutEventHandler __KBUSXdll_Event.NodeTimeOut { add { add_NodeTimeOut(value); } remove { remove_NodeTimeOut(value); } }
+        event __KBUSXdll_AnsLockEventHandler __KBUSXdll_Event.AnsLock { add { add_AnsLock(value); } remove { remove_AnsLock(value); } }
+        event __KBUSXdll_AnsGetAnalogEventHandler __KBUSXdll_Event.AnsGetAnalog { add { add_AnsGetAnalog(value); } remove { remove_AnsGetAnalog(value); } }
+        event __KBUSXdll_AnsCloseRelay2EventHandler __KBUSXdll_Event.AnsCloseRelay2 { add { add_AnsCloseRelay2(value); } remove { remove_AnsCloseRelay2(value); } }
+        event __KBUSXdll_AnsGetStatusRelayEventHandler __KBUSXdll_Event.AnsGetStatusRelay { add { add_AnsGetStatusRelay(value); } remove { remove_AnsGetStatusRelay(value); } }
     }
 }
 #pragma warning restore 1591
