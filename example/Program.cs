@@ -12,8 +12,8 @@ static class Program
     {
         var component = new KBUSXdllStandIn();
         _KBUSXdll bus = component;
-        var provider = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(__KBUSXdll_Event), typeof(ComEventInterfaceAttribute));
-        var events = (__KBUSXdll_Event)Activator.CreateInstance(provider.EventProvider, component);
+        var attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(__KBUSXdll_Event), typeof(ComEventInterfaceAttribute));
+        var events = (__KBUSXdll_Event)Activator.CreateInstance(attribute.EventProvider, component);
 
         __KBUSXdll_AnsTestCtrLinkEventHandler onCtrLink = () => Console.WriteLine("controller link answers");
         __KBUSXdll_AnsGetFirmwareVersionEventHandler onFirmware = (ref short id, ref byte c1, ref byte c2) => Console.WriteLine($"node {id}: firmware {c1}.{c2}");
