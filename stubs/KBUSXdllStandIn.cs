@@ -108,19 +108,13 @@ namespace PrKBUSXnet.Stubs
             return Accepted;
         }
 
-        void AnswerCode(short ApId, byte pos, Node node, bool written)
+        /// <summary>The code stored at pos, as hex and decimal strings; empty where none is stored.</summary>
+        static void StoredCode(Node node, byte pos, out string hex, out string dec)
         {
             ulong code;
-            string hex = "", dec = "";
-            if (node.Codes.TryGetValue(pos, out code))
-            {
-                hex = code.ToString("X");
-                dec = code.ToString();
-            }
-            if (written)
-                Raise(s => s.AnsWriteCodeOFL(ref ApId, ref pos, ref hex, ref dec));
-            else
-                Raise(s => s.AnsReadCodeOFL(ref ApId, ref pos, ref hex, ref dec));
+            bool stored = node.Codes.TryGetValue(pos, out code);
+            hex = stored ? code.ToString("X") : "";
+            dec = stored ? code.ToString() : "";
         }
 
         public string GetVersion() { return VersionMajor + "." + VersionMinor; }
@@ -204,13 +198,20 @@ namespace PrKBUSXnet.Stubs
             return ToNode(ApId, n =>
             {
                 n.Codes[pos] = ulong.Parse(CodeOFL);
-                AnswerCode(ApId, pos, n, true);
+                string hex, dec;
+                StoredCode(n, pos, out hex, out dec);
+                Raise(s => s.AnsWriteCodeOFL(ref ApId, ref pos, ref hex, ref dec));
             });
         }
 
         public byte ReadCodeOFL(short ApId, byte pos)
         {
-            return ToNode(ApId, n => AnswerCode(ApId, pos, n, false));
+            return ToNode(ApId, n =>
+            {
+                string hex, dec;
+                StoredCode(n, pos, out hex, out dec);
+                Raise(s => s.AnsReadCodeOFL(ref ApId, ref pos, ref hex, ref dec));
+            });
         }
 
         public byte EraseCodeOFL(short ApId)
