@@ -1754,6 +1754,45 @@ namespace PrKBUSXnet
             System.GC.SuppressFinalize(this);
         }
 
+        /// <summary>
+        /// The finalization logic, run by Dispose or by the garbage collector for an abandoned
+        /// provider: every sink still listed is unadvised by its cookie and the connection point is
+        /// released, as the last removal does, leaving both fields null. When nothing is held, it does
+        /// nothing.
+        /// </summary>
+        ~__KBUSXdll_EventProvider()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint == null)
+                {
+                    return;
+                }
+                // On the garbage collector's thread an exception that escapes ends the process, so
+                // none leaves here, and the fields are nulled all the same.
+                try
+                {
+                    int iCount = m_aEventSinkHelpers.Count;
+                    for (int i = 0; (i < iCount); i = (i + 1))
+                    {
+                        __KBUSXdll_SinkHelper oSink = ((__KBUSXdll_SinkHelper)(m_aEventSinkHelpers[i]));
+                        m_ConnectionPoint.Unadvise(oSink.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+                catch (System.Exception)
+                {
+                }
+                m_ConnectionPoint = null;
+                m_aEventSinkHelpers = null;
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
         // __KBUSXdll_Event, implemented explicitly since add_X and remove_X are taken: each accessor
         // hands on to the method of that name above.
         event __KBUSXdll_TCPCloseEventHandler __KBUSXdll_Event.TCPClose { add { add_TCPClose(value); } remove { remove_TCPClose(value); } }

@@ -7,8 +7,9 @@ using PrKBUSXnet.Stubs;
 /// <summary>
 /// A caller's set-up: the stand-in as the component, the event provider that __KBUSXdll_Event names,
 /// created as the runtime creates it, an open port and one node. Handlers log what they receive.
+/// At the end the provider is disposed, as the runtime does when the component's wrapper is released.
 /// </summary>
-public abstract class BusTest
+public abstract class BusTest : IDisposable
 {
     protected const short Node = 12;
     protected readonly KBUSXdllStandIn component = new KBUSXdllStandIn();
@@ -23,6 +24,15 @@ public abstract class BusTest
         events = (__KBUSXdll_Event)Activator.CreateInstance(attribute.EventProvider, component);
         bus.OpenPort(1, "", 0);
         bus.SetUpNdCan(Node);
+    }
+
+    /// <summary>
+    /// Left to the garbage collector, a provider still subscribed can be finalized after Mono has
+    /// finalized its connection point's wrapper, and calling that wrapper aborts Mono.
+    /// </summary>
+    public void Dispose()
+    {
+        ((IDisposable)events).Dispose();
     }
 
     protected void Log(params object[] args)

@@ -75,6 +75,20 @@ public class ProviderRuleTests : BusTest
     }
 
     [Fact]
+    public void DisposeUnadvisesEverySinkAndReleasesTheConnectionPointAndALaterAddDeliversAgain()
+    {
+        events.AnsHotReset += (ref short id) => Log("reset", id);
+        events.AnsLock += (ref short id, ref byte status) => Log("lock", id, status);
+        ((IDisposable)events).Dispose();
+        Assert.Equal(0, ReferencesToComponent());
+        bus.HotReset(Node);
+        bus.LockTerminal(Node, 1);
+        events.AnsHotReset += (ref short id) => Log("again", id);
+        bus.HotReset(Node);
+        Assert.Equal(new[] { "again 12" }, got);
+    }
+
+    [Fact]
     public void WhatAHandlerWritesToARefArgumentIsWhatTheRaisingSideSees()
     {
         events.OnRxGeneric += (ref short id, ref byte opC, ref byte na, ref byte[] arg) => { na = 5; arg = new byte[] { 9 }; };
