@@ -18,7 +18,7 @@ namespace PrKBUSXnet
         /// <summary>
         /// Looks up the connection point lazily. It runs only under the lock, from an add, when no
         /// connection point is held: before the first subscription and again after the last one was
-        /// removed. It needs m_ConnectionPointContainer from the constructor.
+        /// removed or Dispose ran. It needs m_ConnectionPointContainer from the constructor.
         /// </summary>
         private void Init()
         {
@@ -43,7 +43,7 @@ namespace PrKBUSXnet
             try
             {
                 // A null connection point means no subscription is live, either at the start or
-                // after the last removal released it.
+                // after the last removal or Dispose released it.
                 if (m_ConnectionPoint == null)
                 {
                     this.Init();
@@ -80,8 +80,8 @@ namespace PrKBUSXnet
             System.Threading.Monitor.Enter(this);
             try
             {
-                // The list is null before any add and after the last removal. Removing in that
-                // state is a no-op instead of an error.
+                // The list is null before any add and after the last removal or Dispose. Removing
+                // in that state is a no-op instead of an error.
                 if (m_aEventSinkHelpers == null)
                 {
                     return;
