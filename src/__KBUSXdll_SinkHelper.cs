@@ -106,29 +106,29 @@ namespace PrKBUSXnet
         /// own variable. With several handlers combined in one delegate, each later handler sees
         /// the values the earlier ones left.
         /// </summary>
-        public void AnsTestNodeLink(ref short a)
+        public void AnsTestNodeLink(ref short ApId)
         {
             if (this.m_AnsTestNodeLinkDelegate != null)
             {
-                this.m_AnsTestNodeLinkDelegate(ref a);
+                this.m_AnsTestNodeLinkDelegate(ref ApId);
                 return;
             }
         }
 
-        public void AnsHotReset(ref short a)
+        public void AnsHotReset(ref short ApId)
         {
             if (this.m_AnsHotResetDelegate != null)
             {
-                this.m_AnsHotResetDelegate(ref a);
+                this.m_AnsHotResetDelegate(ref ApId);
                 return;
             }
         }
 
-        public void AnsGetFirmwareVersion(ref short a, ref byte b, ref byte c)
+        public void AnsGetFirmwareVersion(ref short ApId, ref byte Code1, ref byte Code2)
         {
             if (this.m_AnsGetFirmwareVersionDelegate != null)
             {
-                this.m_AnsGetFirmwareVersionDelegate(ref a, ref b, ref c);
+                this.m_AnsGetFirmwareVersionDelegate(ref ApId, ref Code1, ref Code2);
                 return;
             }
         }
@@ -138,20 +138,20 @@ namespace PrKBUSXnet
         /// would silently pair each value with the wrong delegate parameter, because most of them
         /// share the type byte.
         /// </summary>
-        public void AnsGetCFG(ref short a, ref byte b, ref byte c, ref byte d, ref byte e, ref byte f, ref byte g)
+        public void AnsGetCFG(ref short ApId, ref byte Cfg0, ref byte Cfg1, ref byte Cfg2, ref byte Cfg3, ref byte Cfg4, ref byte Cfg5)
         {
             if (this.m_AnsGetCFGDelegate != null)
             {
-                this.m_AnsGetCFGDelegate(ref a, ref b, ref c, ref d, ref e, ref f, ref g);
+                this.m_AnsGetCFGDelegate(ref ApId, ref Cfg0, ref Cfg1, ref Cfg2, ref Cfg3, ref Cfg4, ref Cfg5);
                 return;
             }
         }
 
-        public void AnsEraseCodeOFL(ref short a)
+        public void AnsEraseCodeOFL(ref short ApId)
         {
             if (this.m_AnsEraseCodeOFLDelegate != null)
             {
-                this.m_AnsEraseCodeOFLDelegate(ref a);
+                this.m_AnsEraseCodeOFLDelegate(ref ApId);
                 return;
             }
         }
@@ -161,110 +161,110 @@ namespace PrKBUSXnet
         /// one or with null. The sink never checks them for null or empty; they reach the handler
         /// as received.
         /// </summary>
-        public void AnsWriteCodeOFL(ref short a, ref byte b, ref string c, ref string d)
+        public void AnsWriteCodeOFL(ref short ApId, ref byte pos, ref string HexCodeOFL, ref string DecCodeOFL)
         {
             if (this.m_AnsWriteCodeOFLDelegate != null)
             {
-                this.m_AnsWriteCodeOFLDelegate(ref a, ref b, ref c, ref d);
+                this.m_AnsWriteCodeOFLDelegate(ref ApId, ref pos, ref HexCodeOFL, ref DecCodeOFL);
                 return;
             }
         }
 
-        public void AnsReadCodeOFL(ref short a, ref byte b, ref string c, ref string d)
+        public void AnsReadCodeOFL(ref short ApId, ref byte pos, ref string HexCodeOFL, ref string DecCodeOFL)
         {
             if (this.m_AnsReadCodeOFLDelegate != null)
             {
-                this.m_AnsReadCodeOFLDelegate(ref a, ref b, ref c, ref d);
+                this.m_AnsReadCodeOFLDelegate(ref ApId, ref pos, ref HexCodeOFL, ref DecCodeOFL);
                 return;
             }
         }
 
-        public void OnDisplaySave(ref short a, ref byte b)
+        public void OnDisplaySave(ref short ApId, ref byte status)
         {
             if (this.m_OnDisplaySaveDelegate != null)
             {
-                this.m_OnDisplaySaveDelegate(ref a, ref b);
+                this.m_OnDisplaySaveDelegate(ref ApId, ref status);
                 return;
             }
         }
 
-        public void OnFncKey(ref short a, ref string b)
+        public void OnFncKey(ref short ApId, ref string Key)
         {
             if (this.m_OnFncKeyDelegate != null)
             {
-                this.m_OnFncKeyDelegate(ref a, ref b);
+                this.m_OnFncKeyDelegate(ref ApId, ref Key);
                 return;
             }
         }
 
-        public void OnDigitalInput(ref short a, ref byte b)
+        public void OnDigitalInput(ref short ApId, ref byte DigInput)
         {
             if (this.m_OnDigitalInputDelegate != null)
             {
-                this.m_OnDigitalInputDelegate(ref a, ref b);
+                this.m_OnDigitalInputDelegate(ref ApId, ref DigInput);
                 return;
             }
         }
 
-        public void OnTrack(ref short a, ref string b)
+        public void OnTrack(ref short ApId, ref string Track)
         {
             if (this.m_OnTrackDelegate != null)
             {
-                this.m_OnTrackDelegate(ref a, ref b);
+                this.m_OnTrackDelegate(ref ApId, ref Track);
                 return;
             }
         }
 
-        public void AnsOutputPort(ref short a)
+        public void AnsOutputPort(ref short ApId)
         {
             if (this.m_AnsOutputPortDelegate != null)
             {
-                this.m_AnsOutputPortDelegate(ref a);
+                this.m_AnsOutputPortDelegate(ref ApId);
                 return;
             }
         }
 
-        public void AnsGetPortAnswer(ref short a, ref string b)
+        public void AnsGetPortAnswer(ref short ApId, ref string Answer)
         {
             if (this.m_AnsGetPortAnswerDelegate != null)
             {
-                this.m_AnsGetPortAnswerDelegate(ref a, ref b);
+                this.m_AnsGetPortAnswerDelegate(ref ApId, ref Answer);
                 return;
             }
         }
 
-        public void AnsOutputFP(ref short a, ref byte b)
+        public void AnsOutputFP(ref short ApId, ref byte status)
         {
             if (this.m_AnsOutputFPDelegate != null)
             {
-                this.m_AnsOutputFPDelegate(ref a, ref b);
+                this.m_AnsOutputFPDelegate(ref ApId, ref status);
                 return;
             }
         }
 
-        public void AnsInputFP(ref short a, ref string b, ref string c)
+        public void AnsInputFP(ref short ApId, ref string Ins, ref string Data)
         {
             if (this.m_AnsInputFPDelegate != null)
             {
-                this.m_AnsInputFPDelegate(ref a, ref b, ref c);
+                this.m_AnsInputFPDelegate(ref ApId, ref Ins, ref Data);
                 return;
             }
         }
 
-        public void AnsAutonomousIdentify(ref short a, ref byte b, ref string c)
+        public void AnsAutonomousIdentify(ref short ApId, ref byte Result, ref string FPID)
         {
             if (this.m_AnsAutonomousIdentifyDelegate != null)
             {
-                this.m_AnsAutonomousIdentifyDelegate(ref a, ref b, ref c);
+                this.m_AnsAutonomousIdentifyDelegate(ref ApId, ref Result, ref FPID);
                 return;
             }
         }
 
-        public void AnsOpticBarrier(ref short a, ref byte b)
+        public void AnsOpticBarrier(ref short ApId, ref byte status)
         {
             if (this.m_AnsOpticBarrierDelegate != null)
             {
-                this.m_AnsOpticBarrierDelegate(ref a, ref b);
+                this.m_AnsOpticBarrierDelegate(ref ApId, ref status);
                 return;
             }
         }
@@ -274,20 +274,20 @@ namespace PrKBUSXnet
         /// including null, and can also change its elements in place. No length check is made here,
         /// so an empty array is forwarded unchanged.
         /// </summary>
-        public void OnRxGeneric(ref short a, ref byte b, ref byte c, ref byte[] d)
+        public void OnRxGeneric(ref short ApId, ref byte OpC, ref byte NA, ref byte[] byteArg)
         {
             if (this.m_OnRxGenericDelegate != null)
             {
-                this.m_OnRxGenericDelegate(ref a, ref b, ref c, ref d);
+                this.m_OnRxGenericDelegate(ref ApId, ref OpC, ref NA, ref byteArg);
                 return;
             }
         }
 
-        public void AnsFactoryCFG(ref short a)
+        public void AnsFactoryCFG(ref short ApId)
         {
             if (this.m_AnsFactoryCFGDelegate != null)
             {
-                this.m_AnsFactoryCFGDelegate(ref a);
+                this.m_AnsFactoryCFGDelegate(ref ApId);
                 return;
             }
         }
@@ -301,20 +301,20 @@ namespace PrKBUSXnet
             }
         }
 
-        public void NodeTimeOut(ref short a)
+        public void NodeTimeOut(ref short ApId)
         {
             if (this.m_NodeTimeOutDelegate != null)
             {
-                this.m_NodeTimeOutDelegate(ref a);
+                this.m_NodeTimeOutDelegate(ref ApId);
                 return;
             }
         }
 
-        public void AnsLock(ref short a, ref byte b)
+        public void AnsLock(ref short ApId, ref byte status)
         {
             if (this.m_AnsLockDelegate != null)
             {
-                this.m_AnsLockDelegate(ref a, ref b);
+                this.m_AnsLockDelegate(ref ApId, ref status);
                 return;
             }
         }
@@ -323,20 +323,20 @@ namespace PrKBUSXnet
         /// The analog values arrive as a byte array and are forwarded without any length or null
         /// check. Handlers must cope with an empty or null array themselves.
         /// </summary>
-        public void AnsGetAnalog(ref short a, ref byte[] b)
+        public void AnsGetAnalog(ref short ApId, ref byte[] byteValue)
         {
             if (this.m_AnsGetAnalogDelegate != null)
             {
-                this.m_AnsGetAnalogDelegate(ref a, ref b);
+                this.m_AnsGetAnalogDelegate(ref ApId, ref byteValue);
                 return;
             }
         }
 
-        public void AnsCloseRelay2(ref short a)
+        public void AnsCloseRelay2(ref short ApId)
         {
             if (this.m_AnsCloseRelay2Delegate != null)
             {
-                this.m_AnsCloseRelay2Delegate(ref a);
+                this.m_AnsCloseRelay2Delegate(ref ApId);
                 return;
             }
         }
@@ -345,11 +345,11 @@ namespace PrKBUSXnet
         /// This callback carries two short values, unlike the short-and-byte pairs used by most of
         /// the others. A handler attached here must match this exact signature.
         /// </summary>
-        public void AnsGetStatusRelay(ref short a, ref short b)
+        public void AnsGetStatusRelay(ref short ApId, ref short iStatus)
         {
             if (this.m_AnsGetStatusRelayDelegate != null)
             {
-                this.m_AnsGetStatusRelayDelegate(ref a, ref b);
+                this.m_AnsGetStatusRelayDelegate(ref ApId, ref iStatus);
                 return;
             }
         }
