@@ -8,7 +8,7 @@ namespace PrKBUSXnet {
 /// the event interface as a double-null-terminated list, which is why the string ends in two \0
 /// characters.
 /// </summary>
-[ComImport, Guid("274C1864-A2F4-4A9E-971C-F82E6ED9F203"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("PrKBUSXnet.__KBUSXdll\0\0"), TypeLibType((short) 2)]
+[ComImport, Guid("274C1864-A2F4-4A9E-971C-F82E6ED9F203"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("PrKBUSXnet.__KBUSXdll\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 public class KBUSXdllClass : _KBUSXdll, KBUSXdll, __KBUSXdll_Event
 {
     // Methods
@@ -151,7 +151,7 @@ public class KBUSXdllClass : _KBUSXdll, KBUSXdll, __KBUSXdll_Event
 /// this order with these DispIds, because the vtable slots and late-bound calls are both resolved
 /// from them; reordering or renumbering silently calls the wrong method.
 /// </summary>
-[ComImport, TypeLibType((short) 0x10d0), Guid("16F01218-13E1-4FD7-B769-DAD358B5DBE2")]
+[ComImport, TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("16F01218-13E1-4FD7-B769-DAD358B5DBE2")]
 public interface _KBUSXdll
 {
     /// <summary>

@@ -7,7 +7,7 @@ namespace PrKBUSXnet
   /// ComEventInterface tells the runtime which provider subscribes through the component's
   /// connection point when a handler is added on the COM object.
   /// </summary>
-  [ComEventInterface(typeof(__KBUSXdll), typeof(__KBUSXdll_EventProvider)), TypeLibType((short) 0x10), ComVisible(false)]
+  [ComEventInterface(typeof(__KBUSXdll), typeof(__KBUSXdll_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
   public interface __KBUSXdll_Event
   {
     event __KBUSXdll_TCPCloseEventHandler TCPClose;
