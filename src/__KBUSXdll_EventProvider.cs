@@ -22,14 +22,11 @@ namespace PrKBUSXnet
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp = null;
-            // Identifies which outgoing interface of the component the sinks are connected to. The
-            // Guid(byte[]) constructor requires exactly 16 bytes.
-            System.Guid g = new System.Guid(new byte[] { 99, 99, 221, 18, 46, 125, 94, 72, 167, 48, 243, 37, 200, 37, 216, 239 });
+            // Identifies which outgoing interface of the component the sinks are connected to.
+            System.Guid iid = typeof(__KBUSXdll).GUID;
             // A failing HRESULT from FindConnectionPoint surfaces as an exception. The fields then
             // stay null, the add that called Init fails, and the next add tries the lookup again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tmp;
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
             // The list is created only after the connection point was found, so a non-null list
             // always comes with a non-null connection point.
             m_aEventSinkHelpers = new System.Collections.ArrayList();
