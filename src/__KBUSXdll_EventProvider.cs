@@ -49,13 +49,10 @@ namespace PrKBUSXnet
                 // subscribed. Adding the same handler twice therefore means it is called twice per
                 // event and needs two removals.
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                // Advise runs before anything is recorded. If it throws, no entry is added to the
-                // list and the lock is released by the finally block.
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                // The cookie is the only handle Unadvise accepts, so it is stored with the sink
-                // for the matching removal.
-                oSink.m_dwCookie = Cookie;
+                // Advise runs before the sink is listed. If it throws, no entry is added to the
+                // list and the lock is released by the finally block. The cookie is the only handle
+                // Unadvise accepts, so it is stored with the sink for the matching removal.
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_TCPCloseDelegate = value;
                 // The list keeps the sink referenced for as long as it is advised, and it is the
                 // only place removal can find it again.
@@ -138,9 +135,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsTestCtrLinkDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -201,9 +196,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsTestNodeLinkDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -263,9 +256,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsHotResetDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -326,9 +317,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsGetFirmwareVersionDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -389,9 +378,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsGetCFGDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -450,9 +437,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsEraseCodeOFLDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -513,9 +498,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsWriteCodeOFLDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -574,9 +557,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsReadCodeOFLDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -636,9 +617,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnDisplaySaveDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -697,9 +676,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnFncKeyDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -758,9 +735,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnDigitalInputDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -819,9 +794,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnTrackDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -880,9 +853,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsOutputPortDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -943,9 +914,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsGetPortAnswerDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1004,9 +973,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsOutputFPDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1065,9 +1032,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsInputFPDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1126,9 +1091,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsAutonomousIdentifyDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1188,9 +1151,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsOpticBarrierDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1249,9 +1210,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_OnRxGenericDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1310,9 +1269,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsFactoryCFGDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1371,9 +1328,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_CtrTimeOutDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1432,9 +1387,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_NodeTimeOutDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1494,9 +1447,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsLockDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1555,9 +1506,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsGetAnalogDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1616,9 +1565,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsCloseRelay2Delegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
@@ -1677,9 +1624,7 @@ namespace PrKBUSXnet
                     this.Init();
                 }
                 __KBUSXdll_SinkHelper oSink = new __KBUSXdll_SinkHelper();
-                int Cookie = 0;
-                m_ConnectionPoint.Advise(oSink, out Cookie);
-                oSink.m_dwCookie = Cookie;
+                m_ConnectionPoint.Advise(oSink, out oSink.m_dwCookie);
                 oSink.m_AnsGetStatusRelayDelegate = value;
                 m_aEventSinkHelpers.Add(oSink);
             }
